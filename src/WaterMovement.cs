@@ -1,0 +1,41 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class WaterMovement : MonoBehaviour
+{
+    public float speedX;
+    public float speedY;
+    public float alpha;
+    public float waveScale;
+
+    public WaterMovement()
+    {
+        speedX = 0.7f;
+        speedY = 0.7f;
+        alpha = 0.5f;
+        waveScale = 3;
+    }
+
+    public virtual void Update()
+    {
+        // The offset is frame time times speed, e.g. 0.7 at 60 fps gives about 0.0117.
+        var offsetScaleX = Time.deltaTime * speedX;
+        var offsetScaleY = Time.deltaTime * speedY;
+        gameObject.GetComponent<Renderer>().material.mainTextureOffset = new Vector2(offsetScaleX, offsetScaleY);
+        // A waveScale of 3 repeats the texture three times along each axis.
+        gameObject.GetComponent<Renderer>().material.mainTextureScale = new Vector2(waveScale, waveScale);
+        var newAlpha = alpha;
+        // The colour is read, changed and written back whole, so only its alpha is replaced and
+        // the RGB values are kept.
+        var color = gameObject.GetComponent<Renderer>().material.color;
+        float assignedAlpha;
+        color.a = assignedAlpha = newAlpha;
+        gameObject.GetComponent<Renderer>().material.color = color;
+    }
+
+    public virtual void Main()
+    {
+    }
+}
