@@ -20,9 +20,9 @@ public class WaterMovement : MonoBehaviour
 
     public virtual void Update()
     {
-        // The offset is frame time times speed, e.g. 0.7 at 60 fps gives about 0.0117.
-        var offsetScaleX = Time.deltaTime * speedX;
-        var offsetScaleY = Time.deltaTime * speedY;
+        // The offset is the time so far times speed, so the texture scrolls at that speed.
+        var offsetScaleX = Time.time * speedX;
+        var offsetScaleY = Time.time * speedY;
         gameObject.GetComponent<Renderer>().material.mainTextureOffset = new Vector2(offsetScaleX, offsetScaleY);
         // A waveScale of 3 repeats the texture three times along each axis.
         gameObject.GetComponent<Renderer>().material.mainTextureScale = new Vector2(waveScale, waveScale);
