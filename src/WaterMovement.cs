@@ -21,9 +21,9 @@ public class WaterMovement : MonoBehaviour
     public virtual void Update()
     {
         // The offset is the time so far times speed, so the texture scrolls at that speed.
-        var offsetScaleX = Time.time * speedX;
-        var offsetScaleY = Time.time * speedY;
-        gameObject.GetComponent<Renderer>().material.mainTextureOffset = new Vector2(offsetScaleX, offsetScaleY);
+        var offsetX = Time.time * speedX;
+        var offsetY = Time.time * speedY;
+        gameObject.GetComponent<Renderer>().material.mainTextureOffset = new Vector2(offsetX, offsetY);
         // A waveScale of 3 repeats the texture three times along each axis.
         gameObject.GetComponent<Renderer>().material.mainTextureScale = new Vector2(waveScale, waveScale);
         var newAlpha = alpha;
