@@ -26,12 +26,10 @@ public class WaterMovement : MonoBehaviour
         gameObject.GetComponent<Renderer>().material.mainTextureOffset = new Vector2(offsetX, offsetY);
         // A waveScale of 3 repeats the texture three times along each axis.
         gameObject.GetComponent<Renderer>().material.mainTextureScale = new Vector2(waveScale, waveScale);
-        var newAlpha = alpha;
         // The colour is read, changed and written back whole, so only its alpha is replaced and
         // the RGB values are kept.
         var color = gameObject.GetComponent<Renderer>().material.color;
-        float assignedAlpha;
-        color.a = assignedAlpha = newAlpha;
+        color.a = alpha;
         gameObject.GetComponent<Renderer>().material.color = color;
     }
 
