@@ -29,8 +29,8 @@ public class Waves : MonoBehaviour
         // shape and don't add onto the last frame.
         if (RuntimeServices.op_Equality(height, null))
             height = mesh.vertices;
-        var vector3Array = new Vector3[height.Length];
-        for (var index = 0; index < vector3Array.Length; ++index)
+        var vertices = new Vector3[height.Length];
+        for (var index = 0; index < vertices.Length; ++index)
         {
             var vector3 = height[index];
             // The phase depends on x+y+z, so the crest moves across the mesh, and the height
@@ -41,10 +41,10 @@ public class Waves : MonoBehaviour
             // Perlin noise is roughly 0 to 1, so this lifts each vertex by up to about power.
             vector3.y = vector3.y + (Mathf.PerlinNoise(height[index].x,
                             height[index].y + Mathf.Sin(Time.time * 0.1f)) * power);
-            vector3Array[index] = vector3;
+            vertices[index] = vector3;
         }
 
-        mesh.vertices = vector3Array;
+        mesh.vertices = vertices;
         // Runs after the vertices are set, so the lighting follows the new surface.
         mesh.RecalculateNormals();
     }
